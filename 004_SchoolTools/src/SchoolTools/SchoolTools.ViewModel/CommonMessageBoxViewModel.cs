@@ -1,0 +1,11 @@
+using GalaSoft.MvvmLight;
+
+namespace PRIRORA.School.Tools.ViewModel
+{
+    public class CommonMessageBoxViewModel : ViewModelBase
+    {
+        public CommonMessageBoxViewModel()
+        {
+        }
+    }
+}
