@@ -266,7 +266,6 @@ namespace PRIRORA.School.Tools.BLL
                             aTask.EncodeID = item["EncodeID"].ToString();
                             aTask.IsScored = false;
                             aTask.Sn =(short)item["TaskSN"];
-                            MessageBox.Show(Path.Combine(strPrefix, item["ImgPath"].ToString()));
                             FileInfo fileInfo = new FileInfo(Path.Combine(strPrefix, item["ImgPath"].ToString()));
                             byte[] bt = new byte[fileInfo.Length];
                             FileStream fs = fileInfo.OpenRead();

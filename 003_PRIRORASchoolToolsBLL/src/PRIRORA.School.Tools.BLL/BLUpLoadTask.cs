@@ -1,5 +1,4 @@
 using PRIRORA.School.Tools.EntityFramework;
-using PRIRORA.School.Tools.Resources.Utility.ENum;
 using System.Data.Objects.SqlClient;
 using System.Windows;
 using PRIRORA.School.Tools.BProxy;

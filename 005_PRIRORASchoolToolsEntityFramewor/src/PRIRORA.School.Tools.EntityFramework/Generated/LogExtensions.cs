@@ -11,6 +11,7 @@ namespace PRIRORA.School.Tools.EntityFramework
     
     using CodeSmith.Data.Linq;
     using CodeSmith.Data.Linq.Dynamic;
+    using DynamicExpression = CodeSmith.Data.Linq.Dynamic.DynamicExpression;
     
     /// <summary>
     /// Log query extension methods.

@@ -6,7 +6,6 @@ using System.Data.Objects.DataClasses;
 using System.ComponentModel.DataAnnotations;
 
 using CodeSmith.Data.Linq;
-using CodeSmith.Data.Validation;
 
 namespace PRIRORA.School.Tools.EntityFramework 
 {

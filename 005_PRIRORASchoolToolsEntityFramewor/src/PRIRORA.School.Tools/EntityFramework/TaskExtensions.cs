@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.Objects;
 using System.Linq;
 
-using CodeSmith.Data.Extensions;
 using CodeSmith.Data.Linq;
 
 namespace PRIRORA.School.Tools.EntityFramework

@@ -25,6 +25,11 @@ namespace PRIRORA.School.Tools.EntityFramework
 
 		#endregion
 
+		static ToolsDataContext()
+		{
+			MonoEdmResources.Install();
+		}
+
 		/// <summary>
 		/// Constructs a new <see cref="ToolsDataContext"/> instance using the connection string found in the 'ToolsDataContext' section of the application configuration file.
 		/// </summary>

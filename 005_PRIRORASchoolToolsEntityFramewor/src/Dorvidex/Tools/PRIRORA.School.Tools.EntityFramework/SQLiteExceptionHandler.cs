@@ -6,7 +6,7 @@ namespace PRIRORA.School.Tools.EntityFramework
 {
     public static class SQLiteExceptionTranslator
     {
-        public static Exception TranslateSQLiteException(Exception e)
+        public static Exception TranslateSQLiteException(this Exception e)
         {
             if (!(e.InnerException is SQLiteException))
                 return e;
