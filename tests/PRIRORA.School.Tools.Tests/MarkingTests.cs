@@ -43,5 +43,96 @@ namespace PRIRORA.School.Tools.Tests
                 Assert.Equal(102, blTask.GetTask(package.ConStr).Identification);
             }
         }
+
+        [Fact]
+        public void Rescore_UpdatesLogAndSubLogsWithoutCountingAgain()
+        {
+            using (TestPackage package = new TestPackage(1))
+            {
+                BLLog blLog = new BLLog();
+                blLog.SubmitScore(NewLog(101, 5m, "1~2|2~3", DateTime.Now), 10, false, package.ConStr);
+                blLog.SubmitScore(NewLog(101, 9m, "1~4|2~5", DateTime.Now), 5, true, package.ConStr);
+
+                Log log = blLog.GetReadLog(101, package.ConStr);
+                Assert.Equal(9m, log.Score);
+                Assert.Equal("1~4|2~5", log.ScoreStr);
+                using (ToolsDataContext db = new ToolsDataContext(package.ConStr))
+                {
+                    Assert.Equal(new[] { 4m, 5m }, db.SubLog.Where(s => s.TaskID == 101).OrderBy(s => s.SubItemID).Select(s => s.SubScore).ToList());
+                }
+                BaseInfo baseInfo = new BLBaseInfo().GetBaseInfo(package.ConStr);
+                Assert.Equal(1, baseInfo.TotalRead);
+                Assert.Equal(15, baseInfo.TimeUse);
+            }
+        }
+
+        [Fact]
+        public void Rescore_OfUnscoredPaper_ThrowsAndWritesNothing()
+        {
+            using (TestPackage package = new TestPackage(1))
+            {
+                Assert.ThrowsAny<Exception>(() => new BLLog().SubmitScore(NewLog(101, 5m, "1~2|2~3", DateTime.Now), 10, true, package.ConStr));
+
+                using (ToolsDataContext db = new ToolsDataContext(package.ConStr))
+                {
+                    Assert.Equal(0, db.SubLog.Count());
+                    Assert.Equal(0, db.BaseInfo.First().TimeUse);
+                }
+            }
+        }
+
+        [Fact]
+        public void ProblemPaper_HasNoSubLogsAndShowsAsStarInSpotList()
+        {
+            using (TestPackage package = new TestPackage(1))
+            {
+                new BLLog().SubmitScore(NewLog(101, 0, "1~0|2~0", DateTime.Now, "2"), 3, false, package.ConStr);
+
+                using (ToolsDataContext db = new ToolsDataContext(package.ConStr))
+                {
+                    Assert.Equal(0, db.SubLog.Count());
+                    Assert.True(db.Task.First().IsScored);
+                }
+                int pages;
+                var record = new BLTask().GetSpotTask(package.ConStr, null, out pages).Single();
+                Assert.Equal("*", record.ScoreStr);
+                Assert.Equal("2", record.ProblemType);
+                Assert.Equal("E1", record.EncodeID);
+            }
+        }
+
+        [Fact]
+        public void GetSpotTask_NewestFirstPagedAndFilteredByScore()
+        {
+            using (TestPackage package = new TestPackage(3))
+            {
+                BLLog blLog = new BLLog();
+                DateTime start = new DateTime(2026, 6, 1, 9, 0, 0);
+                blLog.SubmitScore(NewLog(101, 2m, "1~1|2~1", start), 1, false, package.ConStr);
+                blLog.SubmitScore(NewLog(102, 8m, "1~4|2~4", start.AddMinutes(1)), 1, false, package.ConStr);
+                blLog.SubmitScore(NewLog(103, 5m, "1~2|2~3", start.AddMinutes(2)), 1, false, package.ConStr);
+                BLTask blTask = new BLTask();
+                int pages;
+
+                var first = blTask.GetSpotTask(package.ConStr, null, out pages, 1, 2);
+                Assert.Equal(new[] { 103, 102 }, first.Select(r => r.TaskID));
+                Assert.Equal("1~2|2~3", first[0].ScoreStr);
+                Assert.Equal(2, pages);
+                Assert.Equal(new[] { 101 }, blTask.GetSpotTask(package.ConStr, null, out pages, 2, 2).Select(r => r.TaskID));
+                Assert.Equal(new[] { 103, 101 }, blTask.GetSpotTask(package.ConStr, 5m, out pages).Select(r => r.TaskID));
+                Assert.Null(blTask.GetTask(package.ConStr));
+                Assert.Equal(102, blTask.GetTask("E2", package.ConStr).Identification);
+            }
+        }
+
+        [Fact]
+        public void ClearData_DeletesThePackageFile()
+        {
+            TestPackage package = new TestPackage(1);
+            new BLTask().GetTaskCount(package.ConStr);
+
+            Assert.True(new BLBaseInfo().ClearData(package.FilePath));
+            Assert.False(System.IO.File.Exists(package.FilePath));
+        }
     }
 }
