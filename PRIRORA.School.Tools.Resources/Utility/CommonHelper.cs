@@ -30,9 +30,21 @@ namespace PRIRORA.School.Tools.Resources.Utility
             {
                 throw new Exception("服务器地址不是 http 地址！");
             }
-            using (TcpClient client = new TcpClient())
+            using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
             {
-                if (!client.ConnectAsync(uri.Host, uri.Port).Wait(TimeOut) || !client.Connected)
+                socket.Blocking = false;
+                try
+                {
+                    socket.Connect(uri.Host, uri.Port);
+                }
+                catch (SocketException ex)
+                {
+                    if (ex.SocketErrorCode != SocketError.WouldBlock && ex.SocketErrorCode != SocketError.InProgress)
+                    {
+                        throw;
+                    }
+                }
+                if (!socket.Poll(TimeOut * 1000, SelectMode.SelectWrite) || socket.Poll(0, SelectMode.SelectError))
                 {
                     throw new Exception("服务器无法连接！");
                 }

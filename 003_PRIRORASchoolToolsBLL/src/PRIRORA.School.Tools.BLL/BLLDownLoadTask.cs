@@ -35,7 +35,7 @@ namespace PRIRORA.School.Tools.BLL
             try
             {
                 //存储文件名规则:时间yyyyMMddHHmmss_科目简称_数量_包标识
-                string strFileFullPath = string.Format("{0}\\{1}_{2}_{3}_{4}.sch", fileSavePath, DateTime.Now.ToString("yyyyMMddHHmmss"), strSubjectAlias, taskCount, dbFileCode);
+                string strFileFullPath = Path.Combine(fileSavePath, string.Format("{0}_{1}_{2}_{3}.sch", DateTime.Now.ToString("yyyyMMddHHmmss"), strSubjectAlias, taskCount, dbFileCode));
 
                 System.Data.SQLite.SQLiteConnection.CreateFile(strFileFullPath);
                 //在本地创建包含数据的数据库文件
