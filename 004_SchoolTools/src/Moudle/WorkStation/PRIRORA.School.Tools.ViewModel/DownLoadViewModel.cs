@@ -354,7 +354,7 @@ namespace PRIRORA.School.Tools.ViewModel
                             try
                             {
                                 //获取传输类型，ftp或http
-                                iDownLoadTask.GetTransType(SelectedEpId, SelectedExamId, item.ItemID, ref strPrefix, (int type, Exception ex) =>
+                                iDownLoadTask.GetTransType(SelectedEpId, SelectedExamId, item.ItemID, out strPrefix, (int type, Exception ex) =>
                                 {
                                     if (type == (int)EnumDownLoadTransType.DownLoadError)
                                     {
@@ -368,7 +368,7 @@ namespace PRIRORA.School.Tools.ViewModel
                                 });
 
                                 //检测是否存在未完成的离线任务包
-                                iReadPaper.IsExistsUnfinishedTask(ref strPackageSN, ref iPackageID
+                                iReadPaper.IsExistsUnfinishedTask(out strPackageSN, out iPackageID
                                     , SelectedEpId, SelectedExamId, item.ItemID, strUserName, (isExists, ex) =>
                                     {
                                         if (ex != null)

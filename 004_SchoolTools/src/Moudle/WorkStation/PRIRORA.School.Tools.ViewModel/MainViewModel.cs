@@ -188,7 +188,7 @@ namespace PRIRORA.School.Tools.ViewModel
                     MessageBox.Show(error.Message);
                     return;
                 }
-                Application.Current.Resources["ThemeName"] = model.ThemeName == null ? EnumThemeType.Blue.ToString() : model.ThemeName;
+                Application.Current.Resources["ThemeName"] = model.ThemeName == null ? EnumThemeType.DeepBlue.ToString() : model.ThemeName;
             });
         }
 

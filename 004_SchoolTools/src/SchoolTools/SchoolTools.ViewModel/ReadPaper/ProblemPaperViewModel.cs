@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using PRIRORA.School.Tools.BLL;
 using PRIRORA.School.Tools.BLL.Enum;
 using PRIRORA.School.Tools.EntityFramework;

@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using PRIRORA.School.Tools.BLL;
 using PRIRORA.School.Tools.BLL.Enum;
 using PRIRORA.School.Tools.EntityFramework;
@@ -91,7 +91,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
 
                     // 设置图像
                     ImgSource = _BimageImg;
-                    sw.Start();
+                    sw.Restart();
                 }
                 else
                 {
@@ -325,7 +325,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
             {
 
                 isSubmitSuccess = _BLLog.SubmitScore(log,
-                                                     sw.Elapsed.Seconds,
+                                                     (int)sw.Elapsed.TotalSeconds,
                                                      this.IsRescore,
                                                      StaticsResource.CurrentConStr);
                 SubmitTotalScore = dItemScore.ToString();
@@ -468,7 +468,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
                 };
                 return _CmdZeroScore ?? (_CmdZeroScore = new RelayCommand(() =>
                 {
-                    Messenger.Default.Send(new GenericMessage<EnumScoreOpType>(EnumScoreOpType.OpZeroScore), EnumMessages.GM_SetZeroOrFullScore);
+                    Messenger.Default.Send(new GenericMessage<EnumScoreOpType>(EnumScoreOpType.ZeroScore), EnumMessages.GM_SetZeroOrFullScore);
                 }, canClick));
             }
         }
@@ -490,7 +490,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
                 };
                 return _CmdFullScore ?? (_CmdFullScore = new RelayCommand(() =>
                 {
-                    Messenger.Default.Send(new GenericMessage<EnumScoreOpType>(EnumScoreOpType.OpFullScore), EnumMessages.GM_SetZeroOrFullScore);
+                    Messenger.Default.Send(new GenericMessage<EnumScoreOpType>(EnumScoreOpType.FullScore), EnumMessages.GM_SetZeroOrFullScore);
                 }, canClick));
             }
         }
@@ -552,7 +552,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
             if (!isRescore)
             {
                 GetTask();
-                Messenger.Default.Send(new GenericMessage<EnumScoreOpType>(EnumScoreOpType.OpZeroOrFullOff), EnumMessages.GM_SetZeroOrFullScore);
+                Messenger.Default.Send(new GenericMessage<EnumScoreOpType>(EnumScoreOpType.ClearScore), EnumMessages.GM_SetZeroOrFullScore);
                 IsResVisibility = Visibility.Visible;
             }
 
@@ -594,7 +594,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
                 SubmitTotalScore = "0";
 
                 GetTask();
-                Messenger.Default.Send(new GenericMessage<EnumScoreOpType>(EnumScoreOpType.OpZeroOrFullOff), EnumMessages.GM_SetZeroOrFullScore);
+                Messenger.Default.Send(new GenericMessage<EnumScoreOpType>(EnumScoreOpType.ClearScore), EnumMessages.GM_SetZeroOrFullScore);
 
             }
             else

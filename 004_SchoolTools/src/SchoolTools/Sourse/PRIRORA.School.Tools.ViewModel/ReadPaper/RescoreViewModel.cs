@@ -8,7 +8,7 @@ using PRIRORA.School.Tools.IBLL;
 using PRIRORA.School.Tools.BLL;
 
 using PRIRORA.School.Tools.EntityFramework;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace PRIRORA.School.Tools.ViewModel.ReadPaper
 {
