@@ -1,7 +1,7 @@
 using DevExpress.Xpf.Core;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using PRIRORA.School.Tools.BLL;
 using PRIRORA.School.Tools.IBLL;
 using PRIRORA.School.Tools.ViewModel;
@@ -18,7 +18,7 @@ namespace PRIRORA.School.Tools
             SimpleIoc.Default.Register<IBaseInfo, BLBaseInfo>();
             SimpleIoc.Default.Register<ITask, BLTask>();
             InitializeComponent();
-            Messenger.Default.Register<NotificationMessage>(this, EnumMessages.LoadDbFileCompleted, msg => this.DialogResult = true);
+            Messenger.Default.Register<NotificationMessage>(this, EnumMessages.NM_CloseSelectDBFile, msg => this.DialogResult = true);
             this.Closing += (o, e) =>
                 {
                     Messenger.Default.Unregister(this);

@@ -16,7 +16,7 @@ namespace PRIRORA.School.Tools.ReadPaper
 
             #region MVVM light 消息
 
-            Messenger.Default.Register<NotificationMessage>(this, EnumMessages.TaskLock, (msg) =>
+            Messenger.Default.Register<NotificationMessage>(this, EnumMessages.NM_ProblemCallback, (msg) =>
             {
                 this.BtnClicked = true;
                 if (msg.Notification == "True")

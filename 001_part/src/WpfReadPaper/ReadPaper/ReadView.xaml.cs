@@ -34,14 +34,14 @@ namespace PRIRORA.School.Tools.ReadPaper
 
             #region 注册MVVM light 消息
 
-            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.RejudgeTask, (msg) =>
+            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.NM_ShowReascore, (msg) =>
             {
                 RescoreView window = new RescoreView { Owner = this };
                 bool isOK = window.ShowDialog().Value;
                 msg.Execute(isOK);
             });
 
-            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.SetHistoryScoreToTextBox, (msg) =>
+            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.GM_SetHistoryScore, (msg) =>
             {
                 IList<TextBox> textBoxScores = CommonHelper.GetChildObjects<TextBox>(ucInputScore.itemsControl_ScoreInput, "txtScore");
                 SetHistoryScore(msg.Notification, textBoxScores);
@@ -52,7 +52,7 @@ namespace PRIRORA.School.Tools.ReadPaper
                 }
             });
 
-            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.SubmitScore, (msg) =>
+            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.NMWC_ComputeInputScore, (msg) =>
             {
                 IList<TextBox> textBoxScores = CommonHelper.GetChildObjects<TextBox>(ucInputScore.itemsControl_ScoreInput, "txtScore");
                 decimal dScore = 0;
@@ -113,7 +113,7 @@ namespace PRIRORA.School.Tools.ReadPaper
                 }
             });
 
-            Messenger.Default.Register<GenericMessage<EnumScoreOpType>>(this, EnumMessages.AutoInputScore, (msg) =>
+            Messenger.Default.Register<GenericMessage<EnumScoreOpType>>(this, EnumMessages.GM_SetZeroOrFullScore, (msg) =>
             {
                 TraversalRequest tRequest = new TraversalRequest(FocusNavigationDirection.Next);
                 IList<TextBox> textBoxScores = CommonHelper.GetChildObjects<TextBox>(ucInputScore.itemsControl_ScoreInput, "txtScore");
@@ -147,7 +147,7 @@ namespace PRIRORA.School.Tools.ReadPaper
 
                         textBoxScores[textBoxScores.Count - 1].MoveFocus(tRequest);
                         break;
-                    case EnumScoreOpType.Clear:
+                    case EnumScoreOpType.ClearScore:
                         ClearScoreTextBox(textBoxScores);
                         break;
                     default:
@@ -155,7 +155,7 @@ namespace PRIRORA.School.Tools.ReadPaper
                 }
             });
 
-            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.ProblemPaperDetail, (msg) =>
+            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.NM_ShowProblemPaper, (msg) =>
             {
                 ProblemPaperView problemPaperView = new ProblemPaperView { Owner = this };
                 problemPaperView.BtnClicked = false;
@@ -169,7 +169,7 @@ namespace PRIRORA.School.Tools.ReadPaper
                 msg.Execute(isOK);
             });
 
-            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.CollectView, (msg) =>
+            Messenger.Default.Register<NotificationMessageWithCallback>(this, EnumMessages.NM_ShowCollect, (msg) =>
             {
                 CollectView window = new CollectView { Owner = this };
                 window.ShowDialog();

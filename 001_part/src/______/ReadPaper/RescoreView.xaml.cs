@@ -16,7 +16,7 @@ namespace PRIRORA.School.Tools.ReadPaper
         {
             InitializeComponent();
             // 注册重评消息，收到后关闭窗口
-            Messenger.Default.Register<NotificationMessage>(this, EnumMessages.Rescore, msg => DialogResult = true);
+            Messenger.Default.Register<NotificationMessage>(this, EnumMessages.GM_CloseRescoreView, msg => DialogResult = true);
             Closing += (o, e) => Messenger.Default.Unregister(this);
 
         }

@@ -19,7 +19,7 @@ namespace PRIRORA.School.Tools.ReadPaper
             txtScore.Text = Score;
 
             //标准化回车命令
-            Messenger.Default.Register<GenericMessage<Key>>(this,EnumMessages.ReturnKey,
+            Messenger.Default.Register<GenericMessage<Key>>(this,EnumMessages.GM_SubmitScore,
                                                             msg =>
                                                                 {
                                                                     if(msg.Content==Key.Return)
@@ -28,7 +28,7 @@ namespace PRIRORA.School.Tools.ReadPaper
                                                                         DialogResult = false;
                                                                 });
             //注册分数确认框命令
-            Messenger.Default.Register<NotificationMessage>(this, EnumMessages.ComfimScore, msg => { if (msg.Notification == "1")DialogResult = true; else DialogResult = false; });
+            Messenger.Default.Register<NotificationMessage>(this, EnumMessages.NM_ClickSubmitScore, msg => { if (msg.Notification == "1")DialogResult = true; else DialogResult = false; });
             
             //释放资源
             Closing += (o, e) => Messenger.Default.Unregister(this);

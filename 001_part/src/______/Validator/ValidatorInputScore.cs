@@ -21,6 +21,19 @@ namespace PRIRORA.School.Tools.Validators
 
 
         /// <summary>
+        /// 可输入的分值取自给分框的 ToolTip (该小题的 FixScoreStr)
+        /// </summary>
+        public override System.Windows.Controls.ValidationResult Validate(object value, System.Globalization.CultureInfo cultureInfo, System.Windows.Data.BindingExpressionBase owner)
+        {
+            FrameworkElement target = owner.Target as FrameworkElement;
+            if (target != null && target.ToolTip != null)
+            {
+                CanInputString = target.ToolTip.ToString();
+            }
+            return base.Validate(value, cultureInfo, owner);
+        }
+
+        /// <summary>
         /// 重写验证函数
         /// </summary>
         /// <param name="value"></param>

@@ -21,7 +21,7 @@ namespace PRIRORA.School.Tools.ReadPaper.UControl
             imgScroll.ScrollChanged += OnScrollViewerScrollChanged;
             slider_ReadImg.ValueChanged += OnSliderValueChanged;
             //注册试卷切换通知
-            Messenger.Default.Register<GenericMessage<string>>(this, EnumMessages.SwitchReadPaper, o=>imgScroll.ScrollToHome());
+            Messenger.Default.Register<GenericMessage<string>>(this, EnumMessages.GM_ChangedReadImage, o=>imgScroll.ScrollToHome());
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
