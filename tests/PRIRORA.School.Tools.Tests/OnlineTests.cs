@@ -78,7 +78,7 @@ namespace PRIRORA.School.Tools.Tests
                 Assert.Equal(packageId, baseInfo.PackageID);
                 Assert.Equal("数学", baseInfo.SubjectName);
                 Assert.Equal(10m, baseInfo.FullScore);
-                Assert.Equal(new[] { "0,1,2,3,4", "" }, db.SubItem.OrderBy(s => s.Identification).Select(s => s.FixScoreStr).ToList());
+                Assert.Equal(new[] { "0,1,2,3,4", "0,0.5,1,1.5,2,2.5,3,3.5,4,4.5,5,5.5,6" }, db.SubItem.OrderBy(s => s.Identification).Select(s => s.FixScoreStr).ToList());
                 var tasks = db.Task.OrderBy(t => t.Identification).ToList();
                 Assert.Equal(taskIds, tasks.Select(t => t.Identification));
                 for (int i = 0; i < tasks.Count; i++)
@@ -103,6 +103,9 @@ namespace PRIRORA.School.Tools.Tests
             SaveServerAddress(server.Address);
             Assert.Equal("用户名或密码错误！", LogIn("marker", "wrong").Message);
             Assert.Equal("该用户没有评卷权限!", LogIn("admin", "admin").Message);
+
+            SaveServerAddress("http://127.0.0.1:1/School/");
+            Assert.Equal("服务器连接失败！", LogIn("marker", "123456").Message);
 
             SaveServerAddress("");
             Assert.Equal("服务器地址未设置！", LogIn("marker", "123456").Message);
