@@ -48,7 +48,7 @@ namespace PRIRORA.School.ExamServer
         }
 
         #region 试卷图像
-        public void StartImages()
+        private void StartImages()
         {
             imageListener.Start();
             new Thread(ServeImages) { IsBackground = true }.Start();

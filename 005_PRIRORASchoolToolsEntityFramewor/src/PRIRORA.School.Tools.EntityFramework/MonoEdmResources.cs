@@ -8,18 +8,15 @@ namespace PRIRORA.School.Tools.EntityFramework
     /// </summary>
     internal static class MonoEdmResources
     {
-        private static bool installed;
-
         /// <summary>
-        /// 在创建第一个 ToolsDataContext 之前安装 (仅 Mono)
+        /// 在创建第一个 ToolsDataContext 之前安装 (仅 Mono; 由 ToolsDataContext 的静态构造函数调用一次)
         /// </summary>
         internal static void Install()
         {
-            if (installed || Type.GetType("Mono.Runtime") == null)
+            if (Type.GetType("Mono.Runtime") == null)
             {
                 return;
             }
-            installed = true;
             AppDomain.CurrentDomain.ResourceResolve += (sender, args) =>
                 args.Name.StartsWith("System.Data.Resources.") ? typeof(MonoEdmResources).Assembly : null;
         }
