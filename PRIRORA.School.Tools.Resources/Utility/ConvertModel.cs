@@ -13,7 +13,7 @@ namespace PRIRORA.School.Tools.Resources.Utility
     public static class ConvertModel<T>
     {
         /// <summary>
-        /// 每个实体自身的公共属性一列 (不含基类 EntityObject 的 EntityKey/EntityState), 每个实体一行
+        /// 每个实体自身的公共属性一列 (不含基类 EntityObject 的 EntityKey/EntityState), 每个实体一行; 没有实体时返回 null
         /// </summary>
         public static DataTable ConvertToDataTable(IEnumerable<T> items)
         {
@@ -33,7 +33,7 @@ namespace PRIRORA.School.Tools.Resources.Utility
                 }
                 dt.Rows.Add(row);
             }
-            return dt;
+            return dt.Rows.Count == 0 ? null : dt;
         }
 
         /// <summary>

@@ -118,6 +118,8 @@ namespace PRIRORA.School.Tools.Tests
                 Assert.Equal(new[] { 103, 102 }, first.Select(r => r.TaskID));
                 Assert.Equal("1~2|2~3", first[0].ScoreStr);
                 Assert.Equal(2, pages);
+                blTask.GetSpotTask(package.ConStr, null, out pages, 1, 3);
+                Assert.Equal(1, pages);
                 Assert.Equal(new[] { 101 }, blTask.GetSpotTask(package.ConStr, null, out pages, 2, 2).Select(r => r.TaskID));
                 Assert.Equal(new[] { 103, 101 }, blTask.GetSpotTask(package.ConStr, 5m, out pages).Select(r => r.TaskID));
                 Assert.Null(blTask.GetTask(package.ConStr));

@@ -143,7 +143,7 @@ namespace PRIRORA.School.Tools.Tests
         }
 
         [Fact]
-        public void Download_FromSharedFolder_WhenHttpDoesNotAnswer()
+        public void Download_FromSharedFolder_WhenHttpDoesNotAnswer_ErrorTypeWhenNeither()
         {
             SaveServerAddress(server.Address);
             LogIn("marker", "123456");
@@ -154,6 +154,19 @@ namespace PRIRORA.School.Tools.Tests
 
             Assert.Equal(1, transType);
             AssertPackageMatchesServer(file, packageId, 1001, 1002);
+
+            Directory.Move(server.ImageFolder, server.ImageFolder + ".moved");
+            try
+            {
+                string prefix;
+                int type = -1;
+                new BLLDownLoadTask().GetTransType(1, 2, 15m, out prefix, (t, ex) => type = t);
+                Assert.Equal(0, type);
+            }
+            finally
+            {
+                Directory.Move(server.ImageFolder + ".moved", server.ImageFolder);
+            }
         }
 
         [Fact]
@@ -164,6 +177,7 @@ namespace PRIRORA.School.Tools.Tests
             int transType, packageId;
             string file = Download(15m, 3, out transType, out packageId);
             string conStr = ConnectionStrHelper.CreateSqliteConStrByFullPath(file);
+            Assert.Null(new BLLog().GetAllLog(conStr));
             new BLLog().SubmitScore(new Log { TaskID = 1001, Score = 7m, ScoreStr = "1~3|2~4", ScoreTime = DateTime.Now }, 20, false, conStr);
             new BLLog().SubmitScore(new Log { TaskID = 1002, Score = 0m, ScoreStr = "1~0|2~0", ScoreTime = DateTime.Now, ProblemType = "1" }, 5, false, conStr);
             BLReadPaper readPaper = new BLReadPaper();

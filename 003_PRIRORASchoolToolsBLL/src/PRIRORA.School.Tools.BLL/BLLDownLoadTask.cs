@@ -144,6 +144,10 @@ namespace PRIRORA.School.Tools.BLL
                 {
                     callback(1,null);
                 }
+                else
+                {
+                    callback(0,null);
+                }
             }
             catch (Exception ex)
             {

@@ -352,7 +352,7 @@ namespace PRIRORA.School.Tools.BLL
                     listLog = db.Log.OrderByDescending(l => l.ScoreTime).Skip((iPageNo - 1) * iPageCnt).Take(iPageCnt);
                 }
                 int iRecordCnt = db.Log.Count();
-                iTotalPageCount = iRecordCnt / iPageCnt + 1;
+                iTotalPageCount = (iRecordCnt - 1) / iPageCnt + 1;
 
                 var myData = listLog.Join(db.Task,
                                         x => x.TaskID,

@@ -421,7 +421,7 @@ namespace PRIRORA.School.Tools.ViewModel
                                 {
                                     //更新下载状态为下载时发生异常
                                     iReadPaper.UpdateDownLoadStatus(SelectedEpId, iPackageID, true, (int)EnumRPDownLoadStatus.DownloadError,
-                                        (res, ex1) => { throw ex1; });
+                                        (res, ex1) => { if (ex1 != null) throw ex1; });
                                     throw ex;
                                 }
 
