@@ -122,8 +122,67 @@ namespace PRIRORA.School.Tools.Tests
                 Assert.Equal(1, pages);
                 Assert.Equal(new[] { 101 }, blTask.GetSpotTask(package.ConStr, null, out pages, 2, 2).Select(r => r.TaskID));
                 Assert.Equal(new[] { 103, 101 }, blTask.GetSpotTask(package.ConStr, 5m, out pages).Select(r => r.TaskID));
+                blTask.GetSpotTask(package.ConStr, 5m, out pages, 1, 2);
+                Assert.Equal(1, pages);
                 Assert.Null(blTask.GetTask(package.ConStr));
                 Assert.Equal(102, blTask.GetTask("E2", package.ConStr).Identification);
+            }
+        }
+
+        [Fact]
+        public void ListQueries_CanBeEnumeratedAfterTheyReturn()
+        {
+            using (TestPackage package = new TestPackage(2))
+            {
+                new BLLog().SubmitScore(NewLog(101, 5m, "1~2|2~3", DateTime.Now), 1, false, package.ConStr);
+                new BLProblem().AddProblem(new Problem { Type = "1", Desc = "试卷错误" }, package.ConStr);
+                new BLTypical().AddTypical(new Typical { Type = "1", Desc = "优秀" }, package.ConStr);
+
+                Assert.Equal(new[] { 101, 102 }, new BLTask().GetTaskList(package.ConStr).Select(t => t.Identification).ToList());
+                Assert.Equal(new[] { 101 }, new BLLog().GetLogList(package.ConStr).Select(l => l.TaskID).ToList());
+                Assert.Equal(new[] { 1m, 2m }, new BLSubItem().GetSubItemList(package.ConStr).Select(s => s.Identification).ToList());
+                Assert.Equal(new[] { 2m, 3m }, new BLSubLog().GetSubLogList(package.ConStr).Select(s => s.SubScore).ToList());
+                Assert.Equal(new[] { 7 }, new BLBaseInfo().GetBaseInfoList(package.ConStr).Select(b => b.PackageID).ToList());
+                Assert.Equal("试卷错误", new BLProblem().GetProblemList(package.ConStr).Single().Desc);
+                Assert.Equal("优秀", new BLTypical().GetTypicalList(package.ConStr).Single().Desc);
+            }
+        }
+
+        [Fact]
+        public void Updates_OfEntitiesReadEarlier_AreSaved()
+        {
+            using (TestPackage package = new TestPackage(1))
+            {
+                new BLLog().SubmitScore(NewLog(101, 5m, "1~2|2~3", DateTime.Now), 1, false, package.ConStr);
+                new BLProblem().AddProblem(new Problem { Type = "1", Desc = "试卷错误" }, package.ConStr);
+                new BLTypical().AddTypical(new Typical { Type = "1", Desc = "优秀" }, package.ConStr);
+
+                Task task = new BLTask().GetTask("E1", package.ConStr);
+                task.IsScored = false;
+                Assert.True(new BLTask().UpDataTask(task, package.ConStr));
+                Log log = new BLLog().GetReadLog(101, package.ConStr);
+                log.Score = 6m;
+                Assert.True(new BLLog().UpDataLog(log, package.ConStr));
+                BaseInfo baseInfo = new BLBaseInfo().GetBaseInfo(package.ConStr);
+                baseInfo.TotalRead = 5;
+                Assert.True(new BLBaseInfo().UpDataBaseInfo(baseInfo, package.ConStr));
+                SubItem subItem = new BLSubItem().GetSubItems(package.ConStr).First();
+                subItem.MaxScore = 5m;
+                Assert.True(new BLSubItem().UpDataSubItem(subItem, package.ConStr));
+                Assert.True(new BLSubLog().UpDataSubLog(new SubLog { TaskID = 101, SubItemID = 1m, SubScore = 3m }, package.ConStr));
+                Assert.True(new BLProblem().UpDataProblem(new Problem { Type = "1", Desc = "其他错误" }, package.ConStr));
+                Assert.True(new BLTypical().UpDataTypical(new Typical { Type = "1", Desc = "典型" }, package.ConStr));
+
+                using (ToolsDataContext db = new ToolsDataContext(package.ConStr))
+                {
+                    Assert.False(db.Task.Single().IsScored);
+                    Assert.Equal(6m, db.Log.Single().Score);
+                    Assert.Equal(5, db.BaseInfo.Single().TotalRead);
+                    Assert.Equal(5m, db.SubItem.OrderBy(s => s.Identification).First().MaxScore);
+                    Assert.Equal(3m, db.SubLog.OrderBy(s => s.SubItemID).First().SubScore);
+                    Assert.Equal("其他错误", db.Problem.Single().Desc);
+                    Assert.Equal("典型", db.Typical.Single().Desc);
+                }
             }
         }
 

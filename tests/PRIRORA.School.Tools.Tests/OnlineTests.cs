@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -167,6 +168,39 @@ namespace PRIRORA.School.Tools.Tests
             {
                 Directory.Move(server.ImageFolder + ".moved", server.ImageFolder);
             }
+        }
+
+        /// <summary>
+        /// BLLDownLoadTask.DownLoadTask 的各次回调, 成功为 null
+        /// </summary>
+        private List<Exception> DownLoadCallbacks(DataSet ds, int transType, string prefix)
+        {
+            List<Exception> callbacks = new List<Exception>();
+            new BLLDownLoadTask().DownLoadTask(ds, transType, "9", "PSN-9", prefix, folder, 3, (res, ex) => callbacks.Add(res ? null : ex));
+            return callbacks;
+        }
+
+        [Fact]
+        public void DownLoadTask_StopsAtTheFirstError()
+        {
+            SaveServerAddress(server.Address);
+            LogIn("marker", "123456");
+            DataSet ds = null;
+            new BLReadPaper().GetOffLineTask(1, 2, 15m, 1, "marker", (res, ex) => ds = res);
+
+            DataSet noTask = ds.Copy();
+            noTask.Tables[2].Clear();
+            Assert.Equal("没有可下载的评卷数据！", DownLoadCallbacks(noTask, 2, server.ImagePrefix).Single().Message);
+            BProxy.BProxy.Address = "http://127.0.0.1:1/School/";
+            Assert.NotNull(DownLoadCallbacks(ds, 2, server.ImagePrefix).Single());
+            Assert.Empty(Directory.GetFiles(folder));
+            LogIn("marker", "123456");
+
+            DataSet noInfo = ds.Copy();
+            noInfo.Tables[0].Clear();
+            Assert.Equal("未能找到可评卷题目数据!", DownLoadCallbacks(noInfo, 0, "").Single().Message);
+            Assert.Equal("网络无法连通，请与管理员联系.", DownLoadCallbacks(ds, 0, "").Single().Message);
+            Assert.IsType<FileNotFoundException>(DownLoadCallbacks(ds, 1, Path.Combine(folder, "none")).Single());
         }
 
         [Fact]

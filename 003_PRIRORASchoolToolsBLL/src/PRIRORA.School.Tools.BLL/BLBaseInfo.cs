@@ -40,7 +40,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext Data = new ToolsDataContext(conStr))
                 {
-                    return Data.BaseInfo.Where(o => o.PackageID > 0);
+                    return Data.BaseInfo.Where(o => o.PackageID > 0).ToList().AsQueryable();
                 }
             }
             catch (Exception ex)
@@ -74,6 +74,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext Data = new ToolsDataContext(conStr))
                 {
+                    Data.GetObjectByKey(Data.CreateEntityKey("BaseInfo", baseinfo));
                     Data.BaseInfo.ApplyCurrentValues(baseinfo);
                     if (Data.SaveChanges() != 0)
                     {

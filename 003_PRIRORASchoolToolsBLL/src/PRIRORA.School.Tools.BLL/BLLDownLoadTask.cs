@@ -176,6 +176,7 @@ namespace PRIRORA.School.Tools.BLL
             if (iTaskCount == 0)
             {
                 callback(false, new Exception("没有可下载的评卷数据！"));
+                return;
             }
 
             string strScripts = string.Empty;
@@ -188,6 +189,7 @@ namespace PRIRORA.School.Tools.BLL
                 catch (Exception ex)
                 {
                     callback(false, ex);
+                    return;
                 }
                 finally
                 {
@@ -209,6 +211,7 @@ namespace PRIRORA.School.Tools.BLL
             if (dsData.Tables[0].Rows.Count == 0)
             {
                 callback(false, new Exception("未能找到可评卷题目数据!"));
+                return;
             }
             else
             {
@@ -236,6 +239,7 @@ namespace PRIRORA.School.Tools.BLL
             if (dsData.Tables[1].Rows.Count == 0)
             {
                 callback(false, new Exception("未能找到题目结构数据!"));
+                return;
             }
             else
             {
@@ -292,6 +296,7 @@ namespace PRIRORA.School.Tools.BLL
                     catch (Exception ex)
                     {
                         callback(false, ex);
+                        return;
                     }
                     break;
                 //互联网
@@ -331,12 +336,13 @@ namespace PRIRORA.School.Tools.BLL
                     catch (Exception ex)
                     {
                         callback(false, ex);
+                        return;
                     }
 
                     break;
                 default:
                     callback(false, new Exception("网络无法连通，请与管理员联系."));
-                    break;
+                    return;
             }
             try
             {

@@ -15,7 +15,7 @@ namespace PRIRORA.School.Tools.BLL
         {
             using (ToolsDataContext Data = new ToolsDataContext(conStr))
             {
-                return Data.Log.Where(o => o.TaskID > 0);
+                return Data.Log.Where(o => o.TaskID > 0).ToList().AsQueryable();
             }
         }
 
@@ -59,6 +59,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext Data = new ToolsDataContext(conStr))
                 {
+                    Data.GetObjectByKey(Data.CreateEntityKey("Log", log));
                     Data.Log.ApplyCurrentValues(log);
                     if (Data.SaveChanges() != 0)
                     {

@@ -14,7 +14,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext Data = new ToolsDataContext(conStr))
                 {
-                    return Data.Problem.Where(o=> !string.IsNullOrEmpty(o.Type));
+                    return Data.Problem.Where(o=> !string.IsNullOrEmpty(o.Type)).ToList().AsQueryable();
                 }
             }
             catch (Exception ex)
@@ -68,6 +68,7 @@ namespace PRIRORA.School.Tools.BLL
                 }
                 using (ToolsDataContext Data = new ToolsDataContext(conStr))
                 {
+                    Data.GetObjectByKey(Data.CreateEntityKey("Problem", problem));
                     Data.Problem.ApplyCurrentValues(problem);
                     if (Data.SaveChanges() != 0)
                     {

@@ -17,7 +17,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
-                    return db.SubItem.Where(o => o.ItemID > 0).OrderBy(o => o.Identification);
+                    return db.SubItem.Where(o => o.ItemID > 0).OrderBy(o => o.Identification).ToList().AsQueryable();
                 }
             }
             catch (Exception ex)
@@ -73,6 +73,7 @@ namespace PRIRORA.School.Tools.BLL
                 }
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
+                    db.GetObjectByKey(db.CreateEntityKey("SubItem", subItem));
                     db.SubItem.ApplyCurrentValues(subItem);
                     int resultNum = db.SaveChanges();
                     if (resultNum != 0)

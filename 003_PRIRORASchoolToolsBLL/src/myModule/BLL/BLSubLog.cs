@@ -16,7 +16,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
-                    return db.SubLog.Where(o => o.TaskID > 0);
+                    return db.SubLog.Where(o => o.TaskID > 0).ToList().AsQueryable();
                 }
             }
             catch (Exception ex)
@@ -65,6 +65,7 @@ namespace PRIRORA.School.Tools.BLL
                 }
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
+                    db.GetObjectByKey(db.CreateEntityKey("SubLog", subLog));
                     db.SubLog.ApplyCurrentValues(subLog);
                     int resultNum = db.SaveChanges();
                     if (resultNum != 0)

@@ -22,7 +22,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
-                    return db.Task.Where(o => o.Identification > 0);
+                    return db.Task.Where(o => o.Identification > 0).ToList().AsQueryable();
                 }
             }
             catch (Exception e)
@@ -115,6 +115,7 @@ namespace PRIRORA.School.Tools.BLL
                 }
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
+                    db.GetObjectByKey(db.CreateEntityKey("Task", task));
                     db.Task.ApplyCurrentValues(task);
                     if (db.SaveChanges() != 0)
                     {
@@ -351,7 +352,7 @@ namespace PRIRORA.School.Tools.BLL
                 {
                     listLog = db.Log.OrderByDescending(l => l.ScoreTime).Skip((iPageNo - 1) * iPageCnt).Take(iPageCnt);
                 }
-                int iRecordCnt = db.Log.Count();
+                int iRecordCnt = dScore != null ? db.Log.Count(l => l.Score <= dScore) : db.Log.Count();
                 iTotalPageCount = (iRecordCnt - 1) / iPageCnt + 1;
 
                 var myData = listLog.Join(db.Task,

@@ -22,7 +22,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
-                    return db.Typical.Where(o => !String.IsNullOrEmpty(o.Type));
+                    return db.Typical.Where(o => !String.IsNullOrEmpty(o.Type)).ToList().AsQueryable();
                 }
             }
             catch (Exception e)
@@ -91,6 +91,7 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
+                    db.GetObjectByKey(db.CreateEntityKey("Typical", typical));
                     db.Typical.ApplyCurrentValues(typical);
                     if (db.SaveChanges() != 0)
                     {

@@ -64,6 +64,10 @@ namespace PRIRORA.School.Tools.BLL
                         throw new Exception("该用户没有评卷权限!");
                     }
                 }
+                else
+                {
+                    throw new Exception("用户名或密码错误！");
+                }
                 StaticsResource.CurrentUser = new DEUserBase()
                 {
                     UserName = UserName,
