@@ -204,7 +204,7 @@ namespace PRIRORA.School.Tools.ViewModel
                 return _CMDClosed
                     ?? (_CMDClosed = new RelayCommand(() =>
                     {
-                        FileList.Clear();
+                        FileList = new List<UpLoadDBFileInfoModel>();
                     }));
             }
         }

@@ -71,7 +71,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
                     catch (Exception ex)
                     {
                         isScoreSuccess = false;
-                        throw ex;
+                        MessageBox.Show(ex.Message);
                     }
                     Messenger.Default.Send(new NotificationMessage(isScoreSuccess.ToString()), EnumMessages.NM_ProblemCallback);
                 };
