@@ -1,6 +1,5 @@
 using System;
 using System.Data.SQLite;
-using System.Runtime.InteropServices;
 
 namespace PRIRORA.School.Tools.EntityFramework
 {
@@ -11,65 +10,65 @@ namespace PRIRORA.School.Tools.EntityFramework
             if (!(e.InnerException is SQLiteException))
                 return e;
             SQLiteException se = e.InnerException as SQLiteException;
-            switch (((ExternalException)se).ErrorCode)
+            switch (se.ResultCode)
             {
-                case 4:
+                case SQLiteErrorCode.Abort:
                     return new Exception("Callback routine requested an abort ");
-                case 23:
+                case SQLiteErrorCode.Auth:
                     return new Exception("Authorization denied  ");
-                case 5:
+                case SQLiteErrorCode.Busy:
                     return new Exception("The database file is locked  ");
-                case 14:
+                case SQLiteErrorCode.CantOpen:
                     return new Exception("Unable to open the database file  ");
-                case 19:
+                case SQLiteErrorCode.Constraint:
                     return new Exception("Abort due to constraint violation  ");
-                case 11:
+                case SQLiteErrorCode.Corrupt:
                     return new Exception("The database disk image is malformed  ");
-                case 101:
+                case SQLiteErrorCode.Done:
                     return new Exception("sqlite3_step() has finished executing  ");
-                case 16:
+                case SQLiteErrorCode.Empty:
                     return new Exception("Database is empty  ");
-                case 1:
+                case SQLiteErrorCode.Error:
                     return new Exception("SQL error or missing database  ");
-                case 24:
+                case SQLiteErrorCode.Format:
                     return new Exception("Auxiliary database format error   ");
-                case 13:
+                case SQLiteErrorCode.Full:
                     return new Exception("Insertion failed because database is full ");
-                case 2:
+                case SQLiteErrorCode.Internal:
                     return new Exception("Internal logic error in SQLite  ");
-                case 9:
+                case SQLiteErrorCode.Interrupt:
                     return new Exception("Operation terminated by sqlite3_interrupt()  ");
-                case 10:
+                case SQLiteErrorCode.IoErr:
                     return new Exception("Some kind of disk I/O error occurred  ");
-                case 6:
+                case SQLiteErrorCode.Locked:
                     return new Exception("A table in the database is locked  ");
-                case 20:
+                case SQLiteErrorCode.Mismatch:
                     return new Exception("Data type mismatch   ");
-                case 21:
+                case SQLiteErrorCode.Misuse:
                     return new Exception("Library used incorrectly   ");
-                case 22:
+                case SQLiteErrorCode.NoLfs:
                     return new Exception("Uses OS features not supported on host   ");
-                case 7:
+                case SQLiteErrorCode.NoMem:
                     return new Exception("A malloc() failed    ");
-                case 26:
+                case SQLiteErrorCode.NotADb:
                     return new Exception("File opened that is not a database file    ");
-                case 12:
+                case SQLiteErrorCode.NotFound:
                     return new Exception("Unknown opcode in sqlite3_file_control()    ");
-                case 0:
+                case SQLiteErrorCode.Ok:
                     return new Exception("Successful result    ");
-                case 3:
+                case SQLiteErrorCode.Perm:
                     return new Exception("Access permission denied     ");
-                case 15:
+                case SQLiteErrorCode.Protocol:
                     return new Exception("Database lock protocol error     ");
-                case 25:
+                case SQLiteErrorCode.Range:
                     return new Exception("2nd parameter to sqlite3_bind out of range      ");
-                case 8:
+                case SQLiteErrorCode.ReadOnly:
                     return new Exception("Attempt to write a readonly database      ");
-                case 100:
+                case SQLiteErrorCode.Row:
                     return new Exception("sqlite3_step() has another row ready       ");
-                case 17:
+                case SQLiteErrorCode.Schema:
                     return new Exception("The database schema changed      ");
-                case 18:
+                case SQLiteErrorCode.TooBig:
                     return new Exception("String or BLOB exceeds size limit     ");
                 default:
                     return e;
