@@ -7,6 +7,7 @@ using System.Net;
 using System.Windows;
 using PRIRORA.School.Tools.BProxy;
 using PRIRORA.School.Tools.BProxy.WCFProxy;
+using PRIRORA.School.Tools.BLL.Enum;
 using PRIRORA.School.Tools.EntityFramework;
 using PRIRORA.School.Tools.IBLL;
 using PRIRORA.School.Tools.Resources.Utility;
@@ -99,8 +100,7 @@ namespace PRIRORA.School.Tools.BLL
         /// </summary>
         public List<DEExamProject> GetProjects(string strLoginUser)
         {
-            ExamProjectClient proxyClient;
-            proxyClient = BProxy.BProxy.ExamProject();
+            ExamProjectClient proxyClient = BProxy.BProxy.ExamProject();
             return proxyClient.GetUserExamProjects(strLoginUser).ToList<DEExamProject>();
         }
 
@@ -109,8 +109,7 @@ namespace PRIRORA.School.Tools.BLL
         /// </summary>
         public List<DEExamInfo> GetExamInfo(int iEPID, string strLoginUser)
         {
-            ExamInfoClient proxyClient;
-            proxyClient = BProxy.BProxy.ExamInfo();
+            ExamInfoClient proxyClient = BProxy.BProxy.ExamInfo();
             return proxyClient.GetUserExams(iEPID, strLoginUser).ToList<DEExamInfo>();
         }
 
@@ -119,8 +118,7 @@ namespace PRIRORA.School.Tools.BLL
         /// </summary>
         public DataTable GetItem(int iEPID, int iExamID, string strLoginUser)
         {
-            ItemClient proxyClient;
-            proxyClient = BProxy.BProxy.Item();
+            ItemClient proxyClient = BProxy.BProxy.Item();
             return proxyClient.GetDownloadableItems(iEPID, iExamID, strLoginUser);
         }
 
@@ -137,21 +135,21 @@ namespace PRIRORA.School.Tools.BLL
                 dsConfigs = proxyClient.GetTransParams(iEPID, iExamID, dItemID);
                 if (CommonHelper.TestHttpNet(dsConfigs.Tables[1], ref strPrefix))
                 {
-                    callback(2,null);
+                    callback((int)EnumDownLoadTransType.Http, null);
                 }
                 //验证局域网是否可达
                 else if (CommonHelper.TestLocalNet(dsConfigs.Tables[0], ref strPrefix))
                 {
-                    callback(1,null);
+                    callback((int)EnumDownLoadTransType.LocalNet, null);
                 }
                 else
                 {
-                    callback(0,null);
+                    callback((int)EnumDownLoadTransType.DownLoadError, null);
                 }
             }
             catch (Exception ex)
             {
-                callback(0,ex);
+                callback((int)EnumDownLoadTransType.DownLoadError, ex);
             }
             finally
             {
@@ -264,7 +262,7 @@ namespace PRIRORA.School.Tools.BLL
             switch (iTransType)
             {
                 //局域网
-                case 1:
+                case (int)EnumDownLoadTransType.LocalNet:
                     try
                     {
                         foreach (DataRow item in dsData.Tables[2].Rows)
@@ -300,7 +298,7 @@ namespace PRIRORA.School.Tools.BLL
                     }
                     break;
                 //互联网
-                case 2:
+                case (int)EnumDownLoadTransType.Http:
                     try
                     {
                         foreach (DataRow item in dsData.Tables[2].Rows)
