@@ -31,7 +31,7 @@ namespace PRIRORA.School.Tools.IBLL
         DataTable GetItem(int iEPID, int iExamID,string strLoginUser);
 
         /// <summary>
-        /// 获取书写方式
+        /// 获取下载传输类型
         /// </summary>
         /// <param name="iEPID"></param>
         /// <param name="iExamID"></param>

@@ -15,7 +15,7 @@ namespace PRIRORA.School.Tools.IBLL
         public int TaskID { get; set; }
 
         /// <summary>
-        /// 囚侩棵
+        /// 密号
         /// </summary>
         [System.Runtime.Serialization.DataMember]
         public string EncodeID { get; set; }
