@@ -147,8 +147,7 @@ namespace PRIRORA.School.Tools.BLL
                         }
                         else
                         {
-                            Log newLog = new Log();
-                            newLog = Data.Log.ByTaskID(log.TaskID).First();
+                            Log newLog = Data.Log.ByTaskID(log.TaskID).First();
                             newLog.TaskID = log.TaskID;
                             newLog.Score = log.Score;
                             newLog.ScoreStr = log.ScoreStr;

@@ -379,14 +379,14 @@ namespace PRIRORA.School.Tools.BLL
         /// <summary>
         /// 根据题型显示分数
         /// </summary>
-        /// <param name="dScore"></param>
+        /// <param name="strScore"></param>
         /// <param name="strProblem"></param>
         /// <returns></returns>
-        private string GetScoreStr(string dScore, string strProblem)
+        private string GetScoreStr(string strScore, string strProblem)
         {
             if (string.IsNullOrEmpty(strProblem))
             {
-                return dScore.ToString();
+                return strScore.ToString();
             }
             return "*";
         }

@@ -124,10 +124,10 @@ namespace PRIRORA.School.Tools.BLL
             {
                 using (ToolsDataContext db = new ToolsDataContext(conStr))
                 {
-                    var taskExtend = db.Typical.Where(o => o.Type.Equals(typical.Type)).FirstOrDefault();
-                    if (taskExtend != null)
+                    var typicalExtend = db.Typical.Where(o => o.Type.Equals(typical.Type)).FirstOrDefault();
+                    if (typicalExtend != null)
                     {
-                        db.Typical.DeleteObject(taskExtend);
+                        db.Typical.DeleteObject(typicalExtend);
                     }
 
                     if (db.SaveChanges() != 0)

@@ -258,8 +258,8 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
             {
                 if (string.IsNullOrEmpty(_submitTotalScore))
                 {
-                    int totalRecords = 10;
-                    List<ScoreRecord> lstItemScores = _BLTask.GetSpotTask(StaticsResource.CurrentConStr, null, out totalRecords, 1, 10);
+                    int totalPageCount;
+                    List<ScoreRecord> lstItemScores = _BLTask.GetSpotTask(StaticsResource.CurrentConStr, null, out totalPageCount, 1, 10);
 
                     if (lstItemScores != null && lstItemScores.Count > 0)
                     {
@@ -513,8 +513,8 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
             {
                 return _CmdRescoreLast ?? (_CmdRescoreLast = new RelayCommand(() =>
                 {
-                    int totalRecords = 10;
-                    List<ScoreRecord> lstItemScores = _BLTask.GetSpotTask(StaticsResource.CurrentConStr, null, out totalRecords, 1, 10);
+                    int totalPageCount;
+                    List<ScoreRecord> lstItemScores = _BLTask.GetSpotTask(StaticsResource.CurrentConStr, null, out totalPageCount, 1, 10);
 
                     if (lstItemScores != null && lstItemScores.Count > 0)
                     {

@@ -93,7 +93,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
         {
             get
             {
-                _ScoreRecordList = GetScoreRecordList(); ;
+                _ScoreRecordList = GetScoreRecordList();
                 return _ScoreRecordList;
             }
             set
@@ -122,10 +122,10 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
 
         public List<ScoreRecord> GetScoreRecordList()
         {
-            int totalRecords = 10;
-            List<ScoreRecord> lstItemScores = _BLTask.GetSpotTask(StaticsResource.CurrentConStr, null, out totalRecords, CurrentPageNo, 10);
+            int totalPageCount;
+            List<ScoreRecord> lstItemScores = _BLTask.GetSpotTask(StaticsResource.CurrentConStr, null, out totalPageCount, CurrentPageNo, 10);
 
-            this.PageCnt = totalRecords;
+            this.PageCnt = totalPageCount;
 
             foreach (var item in lstItemScores)
             {
