@@ -13,8 +13,8 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
     /// </summary>
     public class CollectViewModel : ViewModelBase
     {
-        private const string collectParam1 = "excellent";
-        private const string collectParam2 = "fault";
+        private const string collectParamExcellent = "excellent";
+        private const string collectParamFault = "fault";
         private const string imageExcellentPath = "/PRIRORA.School.Tools.Resources;component/Resource/excellent.png";
         private const string imageFaultPath = "/PRIRORA.School.Tools.Resources;component/Resource/fault.png";
 
@@ -29,7 +29,7 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
                 Action<string> execute = (o) =>
                 {
                     ReadPaperViewModel vm = ServiceLocator.Current.GetInstance<ReadPaperViewModel>();
-                    if (o.Equals(collectParam1))
+                    if (o.Equals(collectParamExcellent))
                     {
                         if (string.IsNullOrEmpty(vm.CollectImgSource) || vm.CollectImgSource.Equals(imageFaultPath))
                         {
