@@ -37,10 +37,11 @@ namespace PRIRORA.School.Tools.BLL
 
         public void SaveAppParam(AppParamModel appParamModel, System.Action<bool, System.Exception> callback) 
         {
-            StreamWriter fs = new StreamWriter(ParamFileName, false);
+            StreamWriter fs = null;
             XmlSerializer x = new XmlSerializer(typeof(AppParamModel));
             try
             {
+                fs = new StreamWriter(ParamFileName, false);
                 x.Serialize(fs, appParamModel);
                 fs.Close();
                 callback.Invoke(true, null);
@@ -48,6 +49,11 @@ namespace PRIRORA.School.Tools.BLL
             catch (Exception ex)
             {
                 callback.Invoke(false, ex);
+            }
+            finally
+            {
+                if (fs != null)
+                    fs.Close();
             }
         }
     }

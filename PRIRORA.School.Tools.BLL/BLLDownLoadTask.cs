@@ -101,7 +101,14 @@ namespace PRIRORA.School.Tools.BLL
         public List<DEExamProject> GetProjects(string strLoginUser)
         {
             ExamProjectClient proxyClient = BProxy.BProxy.ExamProject();
-            return proxyClient.GetUserExamProjects(strLoginUser).ToList<DEExamProject>();
+            try
+            {
+                return proxyClient.GetUserExamProjects(strLoginUser).ToList<DEExamProject>();
+            }
+            finally
+            {
+                proxyClient.CloseConnection();
+            }
         }
 
         /// <summary>
@@ -110,7 +117,14 @@ namespace PRIRORA.School.Tools.BLL
         public List<DEExamInfo> GetExamInfo(int iEPID, string strLoginUser)
         {
             ExamInfoClient proxyClient = BProxy.BProxy.ExamInfo();
-            return proxyClient.GetUserExams(iEPID, strLoginUser).ToList<DEExamInfo>();
+            try
+            {
+                return proxyClient.GetUserExams(iEPID, strLoginUser).ToList<DEExamInfo>();
+            }
+            finally
+            {
+                proxyClient.CloseConnection();
+            }
         }
 
         /// <summary>
@@ -119,7 +133,14 @@ namespace PRIRORA.School.Tools.BLL
         public DataTable GetItem(int iEPID, int iExamID, string strLoginUser)
         {
             ItemClient proxyClient = BProxy.BProxy.Item();
-            return proxyClient.GetDownloadableItems(iEPID, iExamID, strLoginUser);
+            try
+            {
+                return proxyClient.GetDownloadableItems(iEPID, iExamID, strLoginUser);
+            }
+            finally
+            {
+                proxyClient.CloseConnection();
+            }
         }
 
         /// <summary>
@@ -197,8 +218,20 @@ namespace PRIRORA.School.Tools.BLL
             string strDataSrc = string.Empty;//文件存储地址
             
             SubjectClient subProxy = BProxy.BProxy.Subject();
-            DESubject subject = subProxy.GetSubject(intSid);
-            subProxy.CloseConnection();
+            DESubject subject = null;
+            try
+            {
+                subject = subProxy.GetSubject(intSid);
+            }
+            catch (Exception ex)
+            {
+                callback(false, ex);
+                return;
+            }
+            finally
+            {
+                subProxy.CloseConnection();
+            }
 
             strDataSrc= CreateUserDataFile(iPackageID.ToString(), fileSavePath, subject.SubjectAlias, iTaskCount.ToString(), strPackageSN, strScripts);
 
@@ -274,12 +307,12 @@ namespace PRIRORA.School.Tools.BLL
                             aTask.Sn =(short)item["TaskSN"];
                             FileInfo fileInfo = new FileInfo(Path.Combine(strPrefix, item["ImgPath"].ToString()));
                             byte[] bt = new byte[fileInfo.Length];
-                            FileStream fs = fileInfo.OpenRead();
-                            fs.Read(bt, 0, Convert.ToInt32(fileInfo.Length));
+                            using (FileStream fs = fileInfo.OpenRead())
+                            {
+                                fs.Read(bt, 0, Convert.ToInt32(fileInfo.Length));
+                            }
                             aTask.ImgPath = bt;
                             reTaskList.Add(aTask);
-                            fs.Close();
-                            fs = null;
                             fileInfo = null;
                             bt = null;
                             aTask = null;
@@ -309,8 +342,11 @@ namespace PRIRORA.School.Tools.BLL
                             aTask.IsScored = false;
                             aTask.Sn =(short)item["TaskSN"];
                            
-                            WebClient wc = new WebClient();
-                            byte[] bt = wc.DownloadData(strPrefix + item["ImgPath"].ToString().Replace("\\", "/"));
+                            byte[] bt;
+                            using (WebClient wc = new WebClient())
+                            {
+                                bt = wc.DownloadData(strPrefix + item["ImgPath"].ToString().Replace("\\", "/"));
+                            }
                             aTask.ImgPath = bt;
                             reTaskList.Add(aTask);
 
@@ -319,7 +355,6 @@ namespace PRIRORA.School.Tools.BLL
                                 new BLTask().SaveTaskInfo(reTaskList, strTgConnString);
                                 reTaskList.Clear();
                             }
-                            wc.Dispose();
                             bt = null;
                             aTask = null;
                             

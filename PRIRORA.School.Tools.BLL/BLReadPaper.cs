@@ -30,7 +30,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -50,7 +51,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -70,7 +72,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -90,7 +93,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -110,7 +114,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -130,7 +135,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -150,7 +156,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -170,7 +177,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -209,7 +217,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
 
@@ -229,7 +238,8 @@ namespace PRIRORA.School.Tools.BLL
             }
             finally
             {
-                readPaper.Close();
+                if (readPaper != null)
+                    readPaper.Close();
             }
         }
     }

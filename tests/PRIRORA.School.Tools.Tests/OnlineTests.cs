@@ -194,6 +194,12 @@ namespace PRIRORA.School.Tools.Tests
             BProxy.BProxy.Address = "http://127.0.0.1:1/School/";
             Assert.NotNull(DownLoadCallbacks(ds, 2, server.ImagePrefix).Single());
             Assert.Empty(Directory.GetFiles(folder));
+            BProxy.BProxy.Address = null;
+            List<Exception> errors = new List<Exception>();
+            string packageSN;
+            int packageId;
+            new BLReadPaper().IsExistsUnfinishedTask(out packageSN, out packageId, 1, 2, 15m, "marker", (res, ex) => errors.Add(ex));
+            Assert.NotNull(errors.Single());
             LogIn("marker", "123456");
 
             DataSet noInfo = ds.Copy();
