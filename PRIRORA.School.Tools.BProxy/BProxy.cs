@@ -87,7 +87,7 @@ namespace PRIRORA.School.Tools.BProxy
         #endregion
 
         /// <summary>
-        /// 关闭连接: 通道出错时中止
+        /// 关闭连接: 通道出错或关闭失败 (超时、通信错误) 时中止
         /// </summary>
         public static void CloseConnection<T>(this ClientBase<T> client) where T : class
         {
@@ -97,7 +97,18 @@ namespace PRIRORA.School.Tools.BProxy
             }
             else
             {
-                client.Close();
+                try
+                {
+                    client.Close();
+                }
+                catch (CommunicationException)
+                {
+                    client.Abort();
+                }
+                catch (TimeoutException)
+                {
+                    client.Abort();
+                }
             }
         }
     }
