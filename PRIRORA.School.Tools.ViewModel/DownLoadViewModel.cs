@@ -419,9 +419,10 @@ namespace PRIRORA.School.Tools.ViewModel
                                 }
                                 catch (Exception ex)
                                 {
-                                    //更新下载状态为下载时发生异常
-                                    iReadPaper.UpdateDownLoadStatus(SelectedEpId, iPackageID, true, (int)EnumRPDownLoadStatus.DownloadError,
-                                        (res, ex1) => { if (ex1 != null) throw ex1; });
+                                    //更新下载状态为下载时发生异常 (已取得任务包时; 更新失败时仍报告原错误)
+                                    if (iPackageID != 0)
+                                        iReadPaper.UpdateDownLoadStatus(SelectedEpId, iPackageID, true, (int)EnumRPDownLoadStatus.DownloadError,
+                                            (res, ex1) => { });
                                     throw ex;
                                 }
 

@@ -328,8 +328,11 @@ namespace PRIRORA.School.Tools.ViewModel.ReadPaper
                                                      (int)sw.Elapsed.TotalSeconds,
                                                      this.IsRescore,
                                                      StaticsResource.CurrentConStr);
-                SubmitTotalScore = dItemScore.ToString();
-                this.IsResVisibility = Visibility.Visible;
+                if (isSubmitSuccess)
+                {
+                    SubmitTotalScore = dItemScore.ToString();
+                    this.IsResVisibility = Visibility.Visible;
+                }
 
             }
             catch
