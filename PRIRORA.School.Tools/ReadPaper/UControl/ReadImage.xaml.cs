@@ -170,7 +170,7 @@ namespace PRIRORA.School.Tools.ReadPaper.UControl
             scaleTransform.ScaleX = dscale;
             scaleTransform.ScaleY = dscale;
 
-            Point centerOfViewport = new Point(imgScroll.ViewportWidth / 2, imgScroll.ExtentHeight / 2);
+            Point centerOfViewport = new Point(imgScroll.ViewportWidth / 2, imgScroll.ViewportHeight / 2);
             lastCenterPositionOnTarget = imgScroll.TranslatePoint(centerOfViewport, imgCanvas);
         }
 
@@ -203,7 +203,7 @@ namespace PRIRORA.School.Tools.ReadPaper.UControl
                     if (lastCenterPositionOnTarget.HasValue)
                     {
                         var centerOfViewport = new Point(imgScroll.ViewportWidth / 2,
-                                                         imgScroll.ExtentHeight / 2);
+                                                         imgScroll.ViewportHeight / 2);
                         Point centerOfTargetNow =
                               imgScroll.TranslatePoint(centerOfViewport, imgCanvas);
 
